@@ -65,7 +65,7 @@ namespace elneVio
 	    // strPath is the executable's folder with a trailing backslash, e.g.
 	    // "C:\Games\setup\installer.exe" gives "C:\Games\setup\". Every archive, screenshot and
 	    // temp path below is built from it.
-	    int pos = arrCommandLineArgs[0].LastIndexOf("\\");
+	    int pos = arrCommandLineArgs[0].LastIndexOf(Path.DirectorySeparatorChar);
 	    strPath = arrCommandLineArgs[0].Remove(pos) + "\\";
     }
 
@@ -277,7 +277,7 @@ namespace elneVio
 
       string strThumbnailName = strPath + "..\\gui_screenshots\\" + strName + "_t.jpg";
 
-      try {pb.Image = Image.FromFile(strThumbnailName);}
+      try {pb.Image = Image.FromFile(strThumbnailName.Replace('\\', Path.DirectorySeparatorChar));}
       catch (Exception ex) {ErrorMsg("Error loading " + strThumbnailName, ex); return;}
 
       pb.Tag = strName;
@@ -450,11 +450,13 @@ namespace elneVio
     {
       // Sanity checks...
       // check for valid steam account folder..
+      strSteamAccountFolder = textBoxSteamAccountFolder.Text;
       if (Directory.Exists(strSteamAccountFolder) == false)
       {
         ErrorMsg("You need to enter a valid Steam account folder first.");
         return;
       }
+      if (!strSteamAccountFolder.EndsWith("\\")) {strSteamAccountFolder += "\\";}
       // Check for 'counter-strike' folder...
       if (Directory.Exists(strSteamAccountFolder + "counter-strike") == false)
       {
