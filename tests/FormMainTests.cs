@@ -91,7 +91,7 @@ namespace elneVio.Tests
       return File.ReadAllText(strAccount + "/counter-strike/cstrike/resource/" + strFile);
     }
 
-    // A copy of dist/ without the named data folder, for the error paths.
+    // A copy of dist/ without the named data folder (whole for null), for tests that lack or move data.
     private string ScratchDist(string strMissing)
     {
       string strScratch = strAccount + "/dist";
