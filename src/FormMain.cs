@@ -121,7 +121,7 @@ namespace elneVio
           Directory.CreateDirectory(strDestFolder + directory.Name);
         }
         // Recurse to copy this directory too...
-        RecursiveCopy(strSrcFolder + directory.Name + "\\", strDestFolder + directory.Name + "\\");
+        if (!RecursiveCopy(strSrcFolder + directory.Name + "\\", strDestFolder + directory.Name + "\\")) {return false;}
       }
 
       // Copy all of the files...

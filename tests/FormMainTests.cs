@@ -212,6 +212,27 @@ namespace elneVio.Tests
       Assert.False(bClosed);
     }
 
+    [Fact]
+    public void InstallReportsFileThatFailsToCopyInSubfolder()
+    {
+      // The game holds its gui.txt locked, so that one copy fails.
+      string strLocked = strAccount + "/counter-strike/cstrike/resource/gui.txt";
+      Directory.CreateDirectory(Path.GetDirectoryName(strLocked));
+      bool bClosed;
+      using (new FileStream(strLocked, FileMode.Create, FileAccess.ReadWrite, FileShare.None))
+      {
+        bClosed = Run(form =>
+        {
+          Find<TextBox>(form, "textBoxSteamAccountFolder").Text = strAccount;
+          Find<Button>(form, "buttonInstall").PerformClick();
+        });
+      }
+
+      Assert.StartsWith("Exception Occurred: Error during recursive copy", messages.Single());
+      Assert.False(bClosed);
+      Assert.False(Directory.Exists(strDist + "/setup/temp"));
+    }
+
     [Theory]
     [InlineData("gui", "col_dark_800.zip")]
     [InlineData("alternative_background", "dark_alt_800.zip")]
